@@ -58,7 +58,7 @@ namespace BackEnd.Support.iOS
                 }
                 else
                 {
-                    Debug.LogError("Backend Question do not support [" + Application.platform.ToString() + "]");
+                    Debug.LogError("Backend Question do not support [" + Application.platform + "]");
                 }
 
                 return false;
@@ -96,7 +96,7 @@ namespace BackEnd.Support.iOS
                 }
                 else
                 {
-                    Debug.LogError("Backend Question do not support [" + Application.platform.ToString() + "]");
+                    Debug.LogError("Backend Question do not support [" + Application.platform + "]");
                     return;
                 }
             }
